@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+
+namespace RichTextDll
+{
+    public class StrikeLineRichFormat : BaseRichFormat
+    {
+        /// <summary>
+        /// Toggles strikeout through a mask, so the other style bits survive.
+        /// </summary>
+        public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
+        {
+            Font myFont = (Font)rtbInfo.SelectionFont;
+            Font newFont;
+            if (myFont.Strikeout)
+            {
+                //取消删除线
+                newFont = new Font(myFont, myFont.Style & ~FontStyle.Strikeout);
+            }
+            else
+            {
+                //添加删除线
+                newFont = new Font(myFont, myFont.Style | FontStyle.Strikeout);
+            }
+            // Replaces the whole selection font, so a mixed size or family becomes this one font.
+            rtbInfo.SelectionFont = newFont;
+            rtbInfo.Focus();
+        }
+    }
+}
