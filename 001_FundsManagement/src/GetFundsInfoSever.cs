@@ -87,7 +87,7 @@ namespace FundsManagement
             try
             {
 
-                string Url = url.ToString();
+                string Url = Basic.ServiceUrl(url.ToString());
                 System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Url);
                 req.Method = "GET";
                 // Redirects are not followed, so the body of a 3xx response is what gets parsed.

@@ -24,7 +24,7 @@ namespace FundsManagement
             string htm = string.Empty;
             try
             {
-                htm = GetUrlHtml("https://fundgz.1234567.com.cn/js/" + fundscode + ".js?rt=" + new UserHelper().GetTimeStamp());
+                htm = GetUrlHtml("https://fundgz.1234567.com.cn/js/" + fundscode + ".js?rt=" + GetFundsInfoSever.GetTimeStamp());
 
                 // This returns the text between the first '{' and the next '}', without the
                 // braces. It is empty if either brace is missing or the request failed.
@@ -52,7 +52,7 @@ namespace FundsManagement
             try
             {
                
-                string Url = url.ToString();
+                string Url = Basic.ServiceUrl(url.ToString());
                 System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Url);
                 req.Method = "GET";
                 req.AllowAutoRedirect = false;

@@ -27,7 +27,7 @@ namespace FundsManagement
             Log.Info("开始爬取净值数据，编号：" + fundcode);
             HttpWebRequest req = null;
             // Only page 1 with 20 rows is requested, so at most the latest 20 entries are covered.
-            req = (HttpWebRequest)HttpWebRequest.Create(@"https://api.fund.eastmoney.com/f10/lsjz?fundCode=" + fundcode + "&pageIndex=" + indexs + "&pageSize=20");
+            req = (HttpWebRequest)HttpWebRequest.Create(Basic.ServiceUrl(@"https://api.fund.eastmoney.com/f10/lsjz?fundCode=" + fundcode + "&pageIndex=" + indexs + "&pageSize=20"));
             req.Method = "GET";
             req.AllowAutoRedirect = false;
             req.Referer = "http://fundf10.eastmoney.com/jjjz_" + fundcode + ".html";
