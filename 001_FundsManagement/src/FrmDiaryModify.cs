@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -67,7 +68,7 @@ namespace FundsManagement
             // txtDiaryId is hidden and is filled only by this constructor. The update branch
             // parses it back, so it must hold an integer.
             txtDiaryId.Text = diary.DiaryId.ToString();       
-            rtbInfo.LoadFile(diary.DiaryContent);
+            rtbInfo.Rtf = diary.DiaryContent;
             txtDiaryTitle.Text = diary.DiaryTitle;
             // The cast throws if DiaryCreateTime has no value, so an edited diary must carry a
             // creation time.
@@ -143,15 +144,29 @@ namespace FundsManagement
        
         }
         /// <summary>
-        /// Shared click handler for every toolbar button, dispatched on Tag. Tags not listed in the
-        /// switch only return focus to the text box.
+        /// Toolbar tags that are not spelled as their BTNType; the others match a BTNType name,
+        /// ignoring case.
+        /// </summary>
+        private static readonly Dictionary<string, BTNType> renamedTags = new Dictionary<string, BTNType>()
+        {
+            { "BackgroundColor", BTNType.BGColor }, { "IDENT", BTNType.Indent }, { "OUTINDENT", BTNType.OutIndent }, { "PicOrigin", BTNType.Pic }
+        };
+
+        /// <summary>
+        /// Shared click handler for every toolbar button, dispatched on Tag. Each tag that names a
+        /// command applies it to the text box; the switch then toggles the button colours.
         /// </summary>
         public void btnButtonClick(object sender, EventArgs e)
         {
             if (sender is Button)
             {
                 Button btn = (Button)sender;
+                BTNType type;
                 // Every button wired to this handler must have a non-null Tag, or ToString throws.
+                if (renamedTags.TryGetValue(btn.Tag.ToString(), out type) || Enum.TryParse(btn.Tag.ToString(), true, out type))
+                {
+                    RichFormatFactory.CreateRichFormat(type).SetFormat(rtbInfo);
+                }
                 switch (btn.Tag.ToString())
                 {
                     case "Bold":
@@ -222,6 +237,27 @@ namespace FundsManagement
             }
         }
 
+
+        /// <summary>
+        /// A size chosen from the list, or typed and confirmed with Enter, goes into rtbInfo.Tag,
+        /// where the FontSize command reads it.
+        /// </summary>
+        private void combFontSize_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetFontSize(combFontSize.SelectedItem);
+        }
+
+        private void combFontSize_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                SetFontSize(combFontSize.Text);
+        }
+
+        private void SetFontSize(object size)
+        {
+            rtbInfo.Tag = size;
+            RichFormatFactory.CreateRichFormat(BTNType.FontSize).SetFormat(rtbInfo);
+        }
 
         /// <summary>
         /// The count is recomputed on every text change, including programmatic loads.
@@ -385,6 +421,9 @@ namespace FundsManagement
             this.combFontSize.Name = "combFontSize";
             this.combFontSize.Size = new System.Drawing.Size(56, 20);
             this.combFontSize.TabIndex = 1;
+            this.combFontSize.Items.AddRange(new object[] { "9", "10", "12", "14", "16", "18", "24", "36" });
+            this.combFontSize.SelectedIndexChanged += new System.EventHandler(this.combFontSize_SelectedIndexChanged);
+            this.combFontSize.KeyDown += new System.Windows.Forms.KeyEventHandler(this.combFontSize_KeyDown);
             // 
             // btnBold
             // 

@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -17,15 +19,38 @@ namespace FundsManagement
     {
         public FrmFundsInfo()
         {
+            InitializeComponent();
         }
         public FrmFundsInfo(string fundscode)
         {
+            InitializeComponent();
+            this.fdcode = fundscode;
         }
         private void setTag(Control cons)
         {
+            foreach (Control con in cons.Controls)
+            {
+                con.Tag = con.Width + ";" + con.Height + ";" + con.Left + ";" + con.Top + ";" + con.Font.Size;
+                if (con.Controls.Count > 0)
+                    setTag(con);
+            }
         }
         private void setControls(float newx, float newy, Control cons)
         {
+            foreach (Control con in cons.Controls)
+            {
+                string[] mytag = con.Tag.ToString().Split(new char[] { ';' });
+                con.Width = Convert.ToInt32(Convert.ToSingle(mytag[0]) * newx);
+                con.Height = Convert.ToInt32(Convert.ToSingle(mytag[1]) * newy);
+                con.Left = Convert.ToInt32(Convert.ToSingle(mytag[2]) * newx);
+                con.Top = Convert.ToInt32(Convert.ToSingle(mytag[3]) * newy);
+                Single currentSize = Convert.ToSingle(mytag[4]) * newy;
+                con.Font = new System.Drawing.Font(con.Font.Name, currentSize, con.Font.Style, con.Font.Unit);
+                if (con.Controls.Count > 0)
+                {
+                    setControls(newx, newy, con);
+                }
+            }
         }
         /// <summary>
         /// This handler is wired to ResizeEnd, not Resize, so it runs once after a drag ends
@@ -34,9 +59,28 @@ namespace FundsManagement
         /// </summary>
         private void Form1_Resize(object sender, EventArgs e)
         {
+            if (x == 0 || y == 0 || (x == Width && Height == y))
+                return;
+            setControls(this.Width / x, this.Height / y, this);
         }
         private void GetInfo(string fundscode)
         {
+            PositionFunds info = GetFundsInfoSever.InfoByfundscode(fundscode);
+            this.Text = "基金信息 - " + info.NAME + "(" + fundscode + ")";
+            rtbfundsinfo.Text = "基金代码：" + info.FCODE + "\n基金名称：" + info.NAME + "\n基金简称：" + info.SHORTNAME
+                + "\n基金类型：" + info.TTYPE + "\n单位净值：" + info.DWJZ + "（" + info.FSRQ + "）\n日增长率：" + info.FGROWTH
+                + "%\n估算净值：" + info.GSZ + "（" + info.GSZZL + "%）\n估值时间：" + info.GZTIME
+                + "\n起购金额：" + info.MINRG + "\n手续费：" + info.SXFL;
+            try
+            {
+                ilistLSJZ = GetLSJZ.GetilistLSJZ(fundscode);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                ilistLSJZ = new List<LSJZ>();
+            }
+            btnLSJZJX.Visible = ilistLSJZ.Count > 0;
         }
         private IList<LSJZ> ilistLSJZ;  //历史净值
         /// <summary>
@@ -62,20 +106,56 @@ namespace FundsManagement
         /// </summary>
         private void FrmFundsInfo_Load(object sender, EventArgs e)
         {
+            x = this.Width;
+            y = this.Height;
+            setTag(this);
+            DgvInit.SetDataGridView(dataGridView1);
+            GetInfo(fdcode);
+            dataDraw(ilistLSJZ);
+            bgwCompareJZ.RunWorkerAsync();
         }
 
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
+            DgvInit.dataGridView_AutoID(sender, e, dataGridView1);
         }
 
         #region 画折线图
         private void dataDraw(IList<LSJZ> ilistLSJZ)
         {
+            dataGridView1.Rows.Clear();
+            chart1.Series.Clear();
+            listIndex = ilistLSJZ.Where(p => p.gztime.HasValue).ToList();
+            drawflag = listIndex.Any();
+            label3.Visible = !drawflag;
+            if (!drawflag)
+                return;
+            foreach (LSJZ item in listIndex)
+            {
+                dataGridView1.Rows.Add(item.gztime.Value.ToShortDateString(), string.Format("{0:f4}", item.dwjz), item.jzzsl);
+            }
+            Series s = new Series() { ChartType = SeriesChartType.Line, Color = Color.Blue, LegendText = "单位净值" };
+            Series s2 = new Series() { ChartType = SeriesChartType.Line, Color = Color.Gray, LegendText = "累计净值" };
+            foreach (LSJZ item in listIndex.OrderBy(p => p.gztime))
+            {
+                s.Points.AddXY(item.gztime.Value.ToShortDateString(), item.dwjz);
+                s2.Points.AddXY(item.gztime.Value.ToShortDateString(), item.ljjz);
+            }
+            chart1.Series.Add(s);
+            chart1.Series.Add(s2);
+            MaxJZ = listIndex.Max(p => p.dwjz).ToString();
+            MinJZ = listIndex.Min(p => p.dwjz).ToString();
+            MaxLSJZ = listIndex.Max(p => p.ljjz).ToString();
         }
         //显示数据点的值
         private void chart1_MouseMove(object sender, MouseEventArgs e)
         {
-
+            HitTestResult result = chart1.HitTest(e.X, e.Y);
+            if (result.ChartElementType == ChartElementType.DataPoint)
+            {
+                DataPoint point = result.Series.Points[result.PointIndex];
+                toolTip1.SetToolTip(chart1, point.AxisLabel + "\n" + result.Series.LegendText + "：" + point.YValues[0].ToString("f4"));
+            }
         }
 
         #endregion
@@ -132,10 +212,25 @@ namespace FundsManagement
         private string comparejzbj;
         private void btnSee_Click(object sender, EventArgs e)
         {
+            dataDraw(PeriodLSJZ());
+        }
+
+        /// <summary>
+        /// The records of the checked period; the custom one runs from dtIn to dtOut, both days
+        /// included.
+        /// </summary>
+        private IList<LSJZ> PeriodLSJZ()
+        {
+            DateTime from = rdbThreeM.Checked ? DateTime.Now.AddMonths(-3) : rdbSixM.Checked ? DateTime.Now.AddMonths(-6)
+                : rdbOneY.Checked ? DateTime.Now.AddYears(-1) : rdbZDY.Checked ? dtIn.Value.Date : DateTime.MinValue;
+            DateTime to = rdbZDY.Checked ? dtOut.Value.Date.AddDays(1) : DateTime.MaxValue;
+            return ilistLSJZ.Where(p => p.gztime.HasValue && p.gztime.Value >= from && p.gztime.Value < to).ToList();
         }
 
         private void rdbFromCL_CheckedChanged(object sender, EventArgs e)
         {
+            if (rdbFromCL.Checked)
+                this.dataGridView1.Rows.Clear();
         }
 
         private void chart1_MouseLeave(object sender, EventArgs e)
@@ -153,6 +248,11 @@ namespace FundsManagement
         /// </summary>
         private void btnExportChart_Click(object sender, EventArgs e)
         {
+            saveFileDialog1.Filter = "图片文件（*.jpg）|*.jpg|所有文件|*.*";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                chart1.SaveImage(saveFileDialog1.FileName, ChartImageFormat.Jpeg);
+            }
         }
 
         private void groupBox2_Enter(object sender, EventArgs e)
@@ -161,6 +261,7 @@ namespace FundsManagement
         }
         private void btnExportAll_Click(object sender, EventArgs e)
         {
+            ExportDataToExcel.ExportToExcel(dataGridView1, saveFileDialog1);
         }
 
         /// <summary>
@@ -170,6 +271,7 @@ namespace FundsManagement
         /// </summary>
         private void bgwCompareJZ_DoWork(object sender, DoWorkEventArgs e)
         {
+            e.Result = GetFundsTSData.GetData(fdcode);
         }
 
         /// <summary>
@@ -178,6 +280,15 @@ namespace FundsManagement
         /// </summary>
         private void bgwCompareJZ_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null || string.IsNullOrEmpty((string)e.Result))
+            {
+                rtbJZBJ.Text = "没有取得今日估值";
+                return;
+            }
+            JObject gz = JObject.Parse("{" + e.Result + "}");
+            comparejzbj = string.Format("今日估值：{0}（{1}%，{2}）\n上一净值：{3}（{4}）\n估值差额：{5:f4}",
+                gz["gsz"], gz["gszzl"], gz["gztime"], gz["dwjz"], gz["jzrq"], (decimal)gz["gsz"] - (decimal)gz["dwjz"]);
+            rtbJZBJ.Text = comparejzbj;
         }
 
         private void dgvCCGP_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -566,6 +677,7 @@ namespace FundsManagement
             this.dataGridView1.Size = new System.Drawing.Size(137, 291);
             this.dataGridView1.TabIndex = 6;
             this.dataGridView1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
+            this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             //
             // Time
             //
@@ -876,16 +988,27 @@ namespace FundsManagement
 
         private void btnShowLSJZ_Click(object sender, EventArgs e)
         {
-            
+            if (!drawflag)
+                return;
+            LSJZ max = listIndex.OrderByDescending(p => p.dwjz).First();
+            LSJZ min = listIndex.OrderBy(p => p.dwjz).First();
+            rtbLSJZ.Text = "历史净值统计\n记录数：" + listIndex.Count() + "\n最高单位净值：" + MaxJZ + "（" + max.FSRQ + "）"
+                + "\n最低单位净值：" + MinJZ + "（" + min.FSRQ + "）\n最高累计净值：" + MaxLSJZ;
         }
        
         private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-
+            if (e.ColumnIndex == JZZDL.Index && e.Value is decimal)
+            {
+                if ((decimal)e.Value > 0)
+                    e.CellStyle.ForeColor = Color.Red;
+                else if ((decimal)e.Value < 0)
+                    e.CellStyle.ForeColor = Color.Green;
+            }
         }
         private void btnShowJZ_Click(object sender, EventArgs e)
         {
-
+            dataDraw(PeriodLSJZ(), txtAddJZ.Text.Trim());
         }
         /// <summary>
         /// This overload takes an extra net value string, the one typed into txtAddJZ, which
@@ -893,12 +1016,26 @@ namespace FundsManagement
         /// </summary>
         private void dataDraw(IList<LSJZ> ilistLSJZ,string jz)
         {
-
+            List<LSJZ> list = new List<LSJZ>(ilistLSJZ);
+            decimal value;
+            LSJZ last = list.FirstOrDefault();
+            if (last != null && decimal.TryParse(jz, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
+            {
+                // Today's point keeps the last record's gap between cumulative and unit value.
+                list.Insert(0, new LSJZ()
+                {
+                    FSRQ = DateTime.Today.ToString("yyyy-MM-dd"),
+                    DWJZ = value.ToString(CultureInfo.InvariantCulture),
+                    LJJZ = string.Format(CultureInfo.InvariantCulture, "{0}", value + last.ljjz - last.dwjz),
+                    JZZZL = string.Format(CultureInfo.InvariantCulture, "{0:f2}", (value / last.dwjz - 1) * 100)
+                });
+            }
+            dataDraw(list);
         }
 
         private void btnLSJZJX_Click(object sender, EventArgs e)
         {
-            
+            new Frm_均线(ilistLSJZ, ilistAllOperationRecord, fdcode).Show();
         }
 
         private void chart1_Click(object sender, EventArgs e)

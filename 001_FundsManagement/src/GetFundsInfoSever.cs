@@ -99,6 +99,8 @@ namespace FundsManagement
                 System.Net.HttpWebResponse rsp = (System.Net.HttpWebResponse)req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(rsp.GetResponseStream(), System.Text.Encoding.UTF8);
                 val = sr.ReadToEnd();
+                // Closing the reader frees the connection for the next request to this host.
+                sr.Close();
                 // Tags, &nbsp; and &quot; are removed before parsing. MidStrEx then searches this
                 // cleaned text, not the raw body.
                 val = RemoveTags(val).Trim();

@@ -45,6 +45,8 @@ namespace FundsManagement
                 // nothing between them.
                 txt += sr.ReadLine().ToString();
             }
+            // Closing the reader frees the connection for the next request to this host.
+            sr.Close();
 
             // This drops the first three characters. A response shorter than three characters
             // throws here. Nothing in this method catches errors, so request and parse failures
@@ -120,20 +122,20 @@ namespace FundsManagement
         /// </summary>
         private static IList<T> QQAjaxJsonToList<T>(string strJson) where T : new()
         {
-            // The split pattern uses the first FSRQ value found, so the text is cut only at commas
-            // that come right before a record with that same date.
-            string datehite = "\"FSRQ\":\"";
-            string FSRQ = GetCenterString(strJson, datehite, "\"", true).Trim();
-            string strPattern = @",(?=\s*" + datehite + FSRQ + "\")";
-            string[] strarr = System.Text.RegularExpressions.Regex.Split(strJson, strPattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            // Only the records inside LSJZList are read; the list is cut between records at each
+            // "},{".
+            string list = GetCenterString(strJson, "\"LSJZList\":\\[", "\\]", true).Trim();
+            string strPattern = @"\}\s*,\s*\{";
+            string[] strarr = System.Text.RegularExpressions.Regex.Split(list, strPattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            System.Collections.Generic.IList<T> ts = new System.Collections.Generic.List<T>();
             foreach (var edition in strarr)
             {
-                // Only the first piece longer than 20 characters is parsed. The result holds one
-                // record, or null if no piece qualifies.
+                // Every piece longer than 20 characters is parsed as one record; an empty list
+                // gives no records.
                 if (edition != "" && edition != null && edition.Length > 20)
                 {
                     string[] strSeparator = new string[] { "," };
-                    string[] edit = edition.Split(strSeparator, StringSplitOptions.RemoveEmptyEntries);
+                    string[] edit = edition.Trim('{', '}').Split(strSeparator, StringSplitOptions.RemoveEmptyEntries);
 
                     Model.LSJZ model = new Model.LSJZ();
                     foreach (var rows in edit)
@@ -142,6 +144,11 @@ namespace FundsManagement
                         // The split stops at the first colon, so a value that itself contains ':'
                         // stays whole.
                         string[] rowstr = rows.Split(strSeparators, 2, StringSplitOptions.RemoveEmptyEntries);
+                        // Keys and values are compared and kept without their quotes.
+                        for (int i = 0; i < rowstr.Length; i++)
+                        {
+                            rowstr[i] = rowstr[i].Trim().Trim('"');
+                        }
 
                         // Keys that match no case are ignored, and their fields keep their
                         // defaults.
@@ -191,15 +198,13 @@ namespace FundsManagement
                                 break;
                         }
                     }
-                    System.Collections.Generic.IList<T> ts = new System.Collections.Generic.List<T>();
                     // ChangeType succeeds only when T is Model.LSJZ. Any other T throws
                     // InvalidCastException.
                     ts.Add((T)Convert.ChangeType(model, typeof(T)));
-                    return ts;
                 }
 
             }
-            return null;
+            return ts;
         }
 
         /// <summary>

@@ -20,11 +20,12 @@ namespace RichTextDll
         }
 
         /// <summary>
-        /// Draws nothing, so the printed page is blank.
+        /// Draws the box's text in its font within the page margins, on one page; what does not
+        /// fit is cut off.
         /// </summary>
         private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
         {   
-       
+            ev.Graphics.DrawString(richTextbox.Text, richTextbox.Font, System.Drawing.Brushes.Black, ev.MarginBounds);
         }
     }
 }
