@@ -50,7 +50,8 @@ namespace FundsManagement
 			Rectangle rowBounds = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, dataGridView.RowHeadersWidth - 4, e.RowBounds.Height);
 			// RowIndex is zero-based, so the first row shows 1. The number is drawn after each row
 			// paints, so it is only shown while this is wired to a grid's RowPostPaint event.
-			TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, rowBounds, dataGridView.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+			// Mono leaves the inherited row style's font empty; the grid's own font stands in then.
+			TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dataGridView.Font, rowBounds, dataGridView.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 		}
 	}
 }

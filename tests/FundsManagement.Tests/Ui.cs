@@ -28,17 +28,24 @@ namespace FundsManagement.Tests
 
         /// <summary>
         /// Runs act; each modal dialog that opens meanwhile gets the next answer. A dialog beyond the
-        /// answers is cancelled and fails the test.
+        /// answers, or one still open 10 s after its answer, is cancelled and fails the test.
         /// </summary>
         public static void Answering(Action act, params Action<Form>[] answers)
         {
             int next = 0, extra = 0;
             var seen = new List<Form>();
             var timer = new Timer { Interval = 100 };
+            var answered = Stopwatch.StartNew();
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                if (dialog == null) return;
+                if (dialog == null)
+                {
+                    Form stuck = seen.LastOrDefault(f => f.Visible && !f.IsDisposed);
+                    if (stuck != null && answered.Elapsed.TotalSeconds > 10) { extra++; stuck.DialogResult = DialogResult.Cancel; }
+                    return;
+                }
+                answered.Restart();
                 seen.Add(dialog);
                 if (next < answers.Length) answers[next++](dialog);
                 else { extra++; dialog.DialogResult = DialogResult.Cancel; }
@@ -58,13 +65,13 @@ namespace FundsManagement.Tests
         /// <summary>Types a path into a file dialog and saves.</summary>
         public static Action<Form> SaveAs(string path)
         {
-            return dialog => { Controls<ComboBox>(dialog).First().Text = path; Press("Save")(dialog); };
+            return dialog => { Controls<ComboBox>(dialog).First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path; Press("Save")(dialog); };
         }
 
         /// <summary>Picks a colour in Mono's colour dialog (its chosen colour is the panel's) and presses OK.</summary>
         public static Action<Form> PickColor(System.Drawing.Color color)
         {
-            return dialog => { dialog.Controls.OfType<Panel>().First().BackColor = color; Press("OK")(dialog); };
+            return dialog => { dialog.Controls.OfType<Panel>().First(p => p.GetType() == typeof(Panel)).BackColor = color; Press("OK")(dialog); };
         }
 
         public static IEnumerable<T> Controls<T>(Control parent)

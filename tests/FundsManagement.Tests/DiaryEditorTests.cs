@@ -1,0 +1,157 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FundsManagement.Tests
+{
+    public class DiaryEditorTests
+    {
+        static RichTextBox Box(Form frm) { return Ui.Field<RichTextBox>(frm, "rtbInfo"); }
+
+        static FrmDiaryModify NewEditor(string text)
+        {
+            var frm = new FrmDiaryModify();
+            frm.Show();
+            Box(frm).Text = text;
+            Box(frm).Select(0, 5);
+            return frm;
+        }
+
+        [Fact]
+        public void DiaryIsSavedThenReopenedChangedAndSavedUnderTheSameId()
+        {
+            StartTests.ClearDiaries();
+            var frm = NewEditor("Dear diary, a calm day.");
+            Ui.Field<TextBox>(frm, "txtDiaryTitle").Text = "Monday";
+            // Mono's RichTextBox throws when it shows a line that starts in another style, so the
+            // bold word is in the middle.
+            Box(frm).Select(5, 5);
+            Ui.Click(frm, "btnBold");
+            Ui.Answering(() => Ui.Click(frm, "btnSaveDiary"), Ui.Press("OK"), Ui.Press("OK"));
+            Assert.True(frm.IsDisposed);
+
+            Model.Diary saved = BLL.Diary.GetAll().Single();
+            Assert.Equal("Monday", saved.DiaryTitle);
+            Assert.Equal(DateTime.Today, saved.DiaryCreateTime.Value.Date);
+            Assert.StartsWith("{\\rtf", saved.DiaryContent);
+            Assert.Contains("\\b", saved.DiaryContent);
+
+            var edit = new FrmDiaryModify(saved);
+            edit.Show();
+            // Mono's Rtf setter ends the text with a new line.
+            Assert.Equal("Dear diary, a calm day.", Box(edit).Text.TrimEnd('\n'));
+            Assert.Equal("修改日记", Ui.Field<Button>(edit, "btnSaveDiary").Text);
+            Box(edit).Text = "Dear diary, a stormy day.";
+            Ui.Answering(() => Ui.Click(edit, "btnSaveDiary"), Ui.Press("OK"), Ui.Press("OK"));
+
+            Model.Diary changed = BLL.Diary.GetAll().Single();
+            Assert.Equal(saved.DiaryId, changed.DiaryId);
+            Assert.Equal("Monday", changed.DiaryTitle);
+            Assert.Contains("stormy", changed.DiaryContent);
+        }
+
+        [Fact]
+        public void CancelAsksBeforeClosing()
+        {
+            using (var frm = NewEditor("draft"))
+            {
+                Ui.Answering(() => Ui.Click(frm, "btnCancel"), Ui.Press("Cancel"));
+                Assert.True(frm.Visible);
+                Ui.Answering(() => Ui.Click(frm, "btnCancel"), Ui.Press("OK"));
+                Assert.True(frm.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void CountsEachChineseCharacterAsOneWord()
+        {
+            using (var frm = NewEditor("今天天气很好ok"))
+            {
+                Assert.Equal("7", Ui.Field<Label>(frm, "lblZiShu").Text);
+            }
+        }
+
+        [Fact]
+        public void ToolbarTogglesStylesOnTheSelection()
+        {
+            using (var frm = NewEditor("Hello world"))
+            {
+                var on = Color.FromArgb(94, 181, 230);
+                foreach (var button in new[] { "btnBold", "btnItalic", "btnUnderLine", "btnStrikeLine" })
+                {
+                    Ui.Click(frm, button);
+                    Assert.Equal(on, Ui.Field<Button>(frm, button).BackColor);
+                }
+                Font font = Box(frm).SelectionFont;
+                Assert.True(font.Bold && font.Italic && font.Underline && font.Strikeout);
+
+                Ui.Click(frm, "btnBold");
+                Ui.Click(frm, "btnStrikeLine");
+                font = Box(frm).SelectionFont;
+                Assert.False(font.Bold || font.Strikeout);
+                Assert.True(font.Italic && font.Underline);
+                Assert.Equal(Color.Transparent, Ui.Field<Button>(frm, "btnBold").BackColor);
+            }
+        }
+
+        [Fact]
+        public void ToolbarColoursAlignsAndDeletes()
+        {
+            using (var frm = NewEditor("Hello world"))
+            {
+                Ui.Answering(() => Ui.Click(frm, "btnForeColor"), Ui.PickColor(Color.Red));
+                Assert.Equal(Color.Red.ToArgb(), Box(frm).SelectionColor.ToArgb());
+                Ui.Answering(() => Ui.Click(frm, "btnBackgroundColor"), Ui.PickColor(Color.Yellow));
+                Assert.Equal(Color.Yellow.ToArgb(), Box(frm).SelectionBackColor.ToArgb());
+                Ui.Answering(() => Ui.Click(frm, "btnForeColor"), Ui.Press("Cancel"));
+                Assert.Equal(Color.Red.ToArgb(), Box(frm).SelectionColor.ToArgb());
+
+                Ui.Click(frm, "btnCenter");
+                Assert.Equal(HorizontalAlignment.Center, Box(frm).SelectionAlignment);
+                Ui.Click(frm, "btnRight");
+                Assert.Equal(HorizontalAlignment.Right, Box(frm).SelectionAlignment);
+                Ui.Click(frm, "btnRight");
+                Assert.Equal(HorizontalAlignment.Left, Box(frm).SelectionAlignment);
+                Ui.Click(frm, "btnCenter");
+                Ui.Click(frm, "btnLeft");
+                Assert.Equal(HorizontalAlignment.Left, Box(frm).SelectionAlignment);
+
+                Ui.Click(frm, "btnDel");
+                Assert.Equal(" world", Box(frm).Text);
+            }
+        }
+
+        [Fact]
+        public void SizeBoxChangesTheSelectionSize()
+        {
+            using (var frm = NewEditor("Hello world"))
+            {
+                var sizes = Ui.Field<ComboBox>(frm, "combFontSize");
+                sizes.SelectedItem = "18";
+                Assert.Equal(18f, Box(frm).SelectionFont.Size);
+                Box(frm).Select(6, 5);
+                sizes.Text = "abc";
+                Assert.NotEqual(18f, Box(frm).SelectionFont.Size);
+            }
+        }
+
+        [Fact]
+        public void PrintPutsTheTextIntoThePrintersFolder()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            using (var frm = NewEditor("Printed diary page"))
+            {
+                Ui.Click(frm, "bntPrint");
+            }
+            Func<FileInfo> pdf = () => Directory.Exists(folder) ? new DirectoryInfo(folder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= before).OrderBy(f => f.LastWriteTime).LastOrDefault() : null;
+            Ui.WaitFor(() => pdf() != null, 60);
+            System.Threading.Thread.Sleep(1000);
+            var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf().FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            Assert.Contains("Printed diary page", text.StandardOutput.ReadToEnd());
+        }
+    }
+}
