@@ -8,7 +8,7 @@ namespace FundsManagement.Tests
 {
     public class StartTests
     {
-        public static void ClearDiaries()
+        internal static void ClearDiaries()
         {
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestDiary.xml"));
         }
