@@ -117,6 +117,22 @@ namespace FundsManagement.Tests
         }
 
         [Fact]
+        public void TooltipShowsThePointUnderTheMouse()
+        {
+            using (var frm = Open("000001"))
+            {
+                Chart chart = Chart(frm);
+                var move = typeof(FrmFundsInfo).GetMethod("chart1_MouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                int x = Enumerable.Range(0, chart.Width).First(i => Enumerable.Range(0, chart.Height).Any(j => chart.HitTest(i, j).ChartElementType == ChartElementType.DataPoint));
+                int y = Enumerable.Range(0, chart.Height).First(j => chart.HitTest(x, j).ChartElementType == ChartElementType.DataPoint);
+                move.Invoke(frm, new object[] { chart, new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+                string tip = Ui.Field<ToolTip>(frm, "toolTip1").GetToolTip(chart);
+                Assert.Contains(DateTime.Today.AddDays(-20).ToShortDateString(), tip);
+                Assert.Contains(chart.HitTest(x, y).Series.Points[0].YValues[0].ToString("f4"), tip);
+            }
+        }
+
+        [Fact]
         public void GrowthIsRedAboveZeroAndGreenBelow()
         {
             using (var frm = Open("000001"))
