@@ -133,8 +133,12 @@ namespace FundsManagement.Tests
                 sizes.SelectedItem = "18";
                 Assert.Equal(18f, Box(frm).SelectionFont.Size);
                 Box(frm).Select(6, 5);
-                sizes.Text = "abc";
-                Assert.NotEqual(18f, Box(frm).SelectionFont.Size);
+                sizes.Text = "20";
+                var keyDown = typeof(FrmDiaryModify).GetMethod("combFontSize_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                keyDown.Invoke(frm, new object[] { sizes, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal(20f, Box(frm).SelectionFont.Size);
+                Box(frm).Select(0, 5);
+                Assert.Equal(18f, Box(frm).SelectionFont.Size);
             }
         }
 
