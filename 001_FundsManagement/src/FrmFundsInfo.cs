@@ -28,29 +28,11 @@ namespace FundsManagement
         }
         private void setTag(Control cons)
         {
-            foreach (Control con in cons.Controls)
-            {
-                con.Tag = con.Width + ";" + con.Height + ";" + con.Left + ";" + con.Top + ";" + con.Font.Size;
-                if (con.Controls.Count > 0)
-                    setTag(con);
-            }
+            Frm_均线.setTag(cons);
         }
         private void setControls(float newx, float newy, Control cons)
         {
-            foreach (Control con in cons.Controls)
-            {
-                string[] mytag = con.Tag.ToString().Split(new char[] { ';' });
-                con.Width = Convert.ToInt32(Convert.ToSingle(mytag[0]) * newx);
-                con.Height = Convert.ToInt32(Convert.ToSingle(mytag[1]) * newy);
-                con.Left = Convert.ToInt32(Convert.ToSingle(mytag[2]) * newx);
-                con.Top = Convert.ToInt32(Convert.ToSingle(mytag[3]) * newy);
-                Single currentSize = Convert.ToSingle(mytag[4]) * newy;
-                con.Font = new System.Drawing.Font(con.Font.Name, currentSize, con.Font.Style, con.Font.Unit);
-                if (con.Controls.Count > 0)
-                {
-                    setControls(newx, newy, con);
-                }
-            }
+            Frm_均线.setControls(newx, newy, cons);
         }
         /// <summary>
         /// This handler is wired to ResizeEnd, not Resize, so it runs once after a drag ends

@@ -43,7 +43,7 @@ namespace FundsManagement
         /// recursing into child controls. setControls reads this format back by position, so both
         /// must keep the same order.
         /// </summary>
-        private void setTag(Control cons)
+        internal static void setTag(Control cons)
         {
             foreach (Control con in cons.Controls)
             {
@@ -53,7 +53,7 @@ namespace FundsManagement
             }
         }
         // 遍历窗体中的控件，重新设置控件的值
-        private void setControls(float newx, float newy, Control cons)
+        internal static void setControls(float newx, float newy, Control cons)
         {
             // 遍历窗体中的控件，重新设置控件的值
             foreach (Control con in cons.Controls)

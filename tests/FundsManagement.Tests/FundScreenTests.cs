@@ -99,6 +99,20 @@ namespace FundsManagement.Tests
         }
 
         [Fact]
+        public void ControlsScaleWithTheWindowAfterAResize()
+        {
+            using (var frm = Open("000001"))
+            {
+                var box = Ui.Field<GroupBox>(frm, "groupBox4");
+                int width = box.Width, formWidth = frm.Width;
+                frm.Width = formWidth * 5 / 4;
+                typeof(FrmFundsInfo).GetMethod("Form1_Resize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                Assert.InRange(box.Width, width * frm.Width / formWidth - 2, width * frm.Width / formWidth + 2);
+                Assert.NotEqual(width, box.Width);
+            }
+        }
+
+        [Fact]
         public void TypedNetValueAddsTodaysPoint()
         {
             using (var frm = Open("000001"))
