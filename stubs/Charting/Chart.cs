@@ -147,11 +147,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// <summary>Answers the data point drawn within a few pixels of (x, y), if there is one.</summary>
         public HitTestResult HitTest(int x, int y)
         {
+            double[] range = ValueRange();
             foreach (Series s in Series)
             {
                 for (int i = 0; i < s.Points.Count; i++)
                 {
-                    PointF p = Position(s, i);
+                    PointF p = Position(s, i, range);
                     if (Math.Abs(p.X - x) <= 4 && Math.Abs(p.Y - y) <= 4)
                     {
                         return new HitTestResult() { ChartElementType = ChartElementType.DataPoint, Series = s, PointIndex = i };
@@ -172,17 +173,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.Clear(BackColor);
             g.DrawRectangle(Pens.Silver, Margin, Margin, Width - 2 * Margin, Height - 2 * Margin);
             int legendX = Margin;
+            double[] range = ValueRange();
             foreach (Series s in Series)
             {
                 using (Pen pen = new Pen(s.Color, 2))
                 {
                     if (s.Points.Count > 1)
                     {
-                        g.DrawLines(pen, Enumerable.Range(0, s.Points.Count).Select(i => Position(s, i)).ToArray());
+                        g.DrawLines(pen, Enumerable.Range(0, s.Points.Count).Select(i => Position(s, i, range)).ToArray());
                     }
                     for (int i = 0; i < s.Points.Count; i++)
                     {
-                        PointF p = Position(s, i);
+                        PointF p = Position(s, i, range);
                         g.FillRectangle(pen.Brush, p.X - 2, p.Y - 2, 4, 4);
                         if (s.Points[i].Label != null)
                         {
@@ -199,11 +201,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
-        /// <summary>Points go left to right by index; y is scaled between the lowest and highest value of all series.</summary>
-        private PointF Position(Series s, int index)
+        /// <summary>The lowest and highest value of all series.</summary>
+        private double[] ValueRange()
         {
-            double[] all = Series.SelectMany(x => x.Points).Select(p => p.YValues.FirstOrDefault()).ToArray();
-            double min = all.Min(), max = all.Max();
+            double[] all = Series.SelectMany(x => x.Points).Select(p => p.YValues.FirstOrDefault()).DefaultIfEmpty().ToArray();
+            return new[] { all.Min(), all.Max() };
+        }
+
+        /// <summary>Points go left to right by index; y is scaled between the lowest and highest value (range).</summary>
+        private PointF Position(Series s, int index, double[] range)
+        {
+            double min = range[0], max = range[1];
             float w = Width - 2 * Margin, h = Height - 2 * Margin;
             float px = Margin + (s.Points.Count > 1 ? w * index / (s.Points.Count - 1) : w / 2);
             float py = Margin + (max > min ? (float)(h * (max - s.Points[index].YValues.FirstOrDefault()) / (max - min)) : h / 2);
