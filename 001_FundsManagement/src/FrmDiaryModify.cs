@@ -68,7 +68,8 @@ namespace FundsManagement
             // txtDiaryId is hidden and is filled only by this constructor. The update branch
             // parses it back, so it must hold an integer.
             txtDiaryId.Text = diary.DiaryId.ToString();       
-            rtbInfo.Rtf = diary.DiaryContent;
+            // Mono keeps the RTF's styles only when it is set once the box has its handle.
+            this.Load += (sender, e) => rtbInfo.Rtf = diary.DiaryContent;
             txtDiaryTitle.Text = diary.DiaryTitle;
             // The cast throws if DiaryCreateTime has no value, so an edited diary must carry a
             // creation time.

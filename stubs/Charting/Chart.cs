@@ -66,7 +66,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Label { get; set; }
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    public class DataPointCollection : ObservableCollection<DataPoint>
     {
         /// <summary>Adds a point; a missing y value counts as 0.</summary>
         public void AddXY(object xValue, params object[] yValue)
@@ -116,13 +116,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             ChartAreas = new Collection<ChartArea>();
             Legends = new Collection<Legend>();
-            Series = new Collection<Series>();
+            Series = new ObservableCollection<Series>();
+            // Like the real control, the chart redraws when its series or their points change.
+            Series.CollectionChanged += (sender, e) =>
+            {
+                foreach (Series s in e.NewItems ?? new Series[0])
+                {
+                    s.Points.CollectionChanged += (o, a) => Invalidate();
+                }
+                Invalidate();
+            };
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
         }
 
         public Collection<ChartArea> ChartAreas { get; private set; }
         public Collection<Legend> Legends { get; private set; }
-        public Collection<Series> Series { get; private set; }
+        public ObservableCollection<Series> Series { get; private set; }
         public ChartColorPalette Palette { get; set; }
         public Color BackSecondaryColor { get; set; }
         public GradientStyle BackGradientStyle { get; set; }

@@ -26,10 +26,9 @@ namespace FundsManagement.Tests
             StartTests.ClearDiaries();
             var frm = NewEditor("Dear diary, a calm day.");
             Ui.Field<TextBox>(frm, "txtDiaryTitle").Text = "Monday";
-            // Mono's RichTextBox throws when it shows a line that starts in another style, so the
-            // bold word is in the middle.
-            Box(frm).Select(5, 5);
             Ui.Click(frm, "btnBold");
+            Box(frm).Select(12, 11);
+            Ui.Field<ComboBox>(frm, "combFontSize").SelectedItem = "24";
             Ui.Answering(() => Ui.Click(frm, "btnSaveDiary"), Ui.Press("OK"), Ui.Press("OK"));
             Assert.True(frm.IsDisposed);
 
@@ -44,6 +43,10 @@ namespace FundsManagement.Tests
             // Mono's Rtf setter ends the text with a new line.
             Assert.Equal("Dear diary, a calm day.", Box(edit).Text.TrimEnd('\n'));
             Assert.Equal("修改日记", Ui.Field<Button>(edit, "btnSaveDiary").Text);
+            Box(edit).Select(0, 4);
+            Assert.True(Box(edit).SelectionFont.Bold);
+            Box(edit).Select(14, 4);
+            Assert.Equal(24f, Box(edit).SelectionFont.Size);
             Box(edit).Text = "Dear diary, a stormy day.";
             Ui.Answering(() => Ui.Click(edit, "btnSaveDiary"), Ui.Press("OK"), Ui.Press("OK"));
 
