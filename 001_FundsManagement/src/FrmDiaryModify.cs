@@ -63,13 +63,14 @@ namespace FundsManagement
            
             InitializeComponent();
             this.Text = "修改日记";
+            // Mono keeps the RTF's styles only when it is set once the box has its handle; set
+            // before FrmDiaryModify_Load, which counts the characters.
+            this.Load += (sender, e) => rtbInfo.Rtf = diary.DiaryContent;
             this.Load += new EventHandler(FrmDiaryModify_Load);           
             this.btnSaveDiary.Text = "修改日记";
             // txtDiaryId is hidden and is filled only by this constructor. The update branch
             // parses it back, so it must hold an integer.
             txtDiaryId.Text = diary.DiaryId.ToString();       
-            // Mono keeps the RTF's styles only when it is set once the box has its handle.
-            this.Load += (sender, e) => rtbInfo.Rtf = diary.DiaryContent;
             txtDiaryTitle.Text = diary.DiaryTitle;
             // The cast throws if DiaryCreateTime has no value, so an edited diary must carry a
             // creation time.

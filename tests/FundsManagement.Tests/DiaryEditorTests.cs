@@ -43,6 +43,7 @@ namespace FundsManagement.Tests
             // Mono's Rtf setter ends the text with a new line.
             Assert.Equal("Dear diary, a calm day.", Box(edit).Text.TrimEnd('\n'));
             Assert.Equal("修改日记", Ui.Field<Button>(edit, "btnSaveDiary").Text);
+            Assert.Equal("12", Ui.Field<Label>(edit, "lblZiShu").Text);
             Box(edit).Select(0, 4);
             Assert.True(Box(edit).SelectionFont.Bold);
             Box(edit).Select(14, 4);
