@@ -105,11 +105,15 @@ namespace FundsManagement
                     DiaryContent = rtbInfo.GetRichText( )
                 };
 
-                if (BLL.Diary.Create(diary))
+                if (MessageBox.Show("你确定要保存新日记吗？ ", "提示！", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
                 {
-                    if (MessageBox.Show("你确定要保存新日记吗？ ", "提示！", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
+                    if (BLL.Diary.Create(diary))
                     {
                         MessageBox.Show("保存成功", "提"); this.Close( );
+                    }
+                    else
+                    {
+                        MessageBox.Show("保存失败", "提");
                     }
                 }
             }
@@ -123,16 +127,19 @@ namespace FundsManagement
                     DiaryCreateTime = (DateTime)dpkDiaryIn.Value
                 };
 
-                if (BLL.Diary.Update(diary))
+                if (MessageBox.Show("你确定要保存编辑日记吗？ ", "提示！", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
                 {
-                    if (MessageBox.Show("你确定要保存编辑日记吗？ ", "提示！", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
+                    if (BLL.Diary.Update(diary))
                     {
                         MessageBox.Show("保存成功", "提"); 
+                        // The form closes only once the edit is saved; else the user's edits stay open.
+                        this.Close( );
                     }
-
+                    else
+                    {
+                        MessageBox.Show("保存失败", "提");
+                    }
                 }
-                // Close runs whether or not Update succeeds and whether or not the user confirms.
-                this.Close( );
             }
         }
 

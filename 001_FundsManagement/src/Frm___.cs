@@ -117,7 +117,7 @@ namespace FundsManagement
                 chart1.Series.Clear();
 
                 //最高点标签
-                Func<LSJZ, string> getMax = t => t.gztime == ilistFilterDateLSJZ.First().gztime ? string.Format("最高点:{0:f4}", Convert.ToDecimal(t.ljjz)) : null;
+                Func<LSJZ, Func<LSJZ, decimal?>, string> getMax = (t, value) => t.gztime == ilistFilterDateLSJZ.OrderByDescending(value).First().gztime ? string.Format("最高点:{0:f4}", Convert.ToDecimal(value(t))) : null;
                 //添加折线1
                 Series s = new Series();
                 s.ChartType = SeriesChartType.Line;
@@ -131,9 +131,9 @@ namespace FundsManagement
                 Array.ForEach<LSJZ>(ilistFilterDateLSJZ.ToArray(), item =>
                 {
                     s.Points.AddXY(item.gztime.Value.ToShortDateString(), item.ljjz);
-                    if (getMax(item) != null)
+                    if (getMax(item, p => p.ljjz) != null)
                     {
-                        s.Points.Last().Label = getMax(item);
+                        s.Points.Last().Label = getMax(item, p => p.ljjz);
                     }
                 });
                 chart1.Series.Add(s);
@@ -150,15 +150,16 @@ namespace FundsManagement
                 Array.ForEach<LSJZ>(ilistFilterDateLSJZ.ToArray(), item =>
                 {
                     s2.Points.AddXY(item.gztime.Value.ToShortDateString(), item.dwjz);
-                    if (getMax(item) != null)
+                    if (getMax(item, p => p.dwjz) != null)
                     {
-                        s2.Points.Last().Label = getMax(item);
+                        s2.Points.Last().Label = getMax(item, p => p.dwjz);
                     }
                 });
                 chart1.Series.Add(s2);
             };
 
             //是否存在同日操作
+            bool drawn = false;
             if (ilistAllOperationRecord != null)
             {
                 foreach (OperationRecord item in ilistAllOperationRecord)
@@ -171,11 +172,12 @@ namespace FundsManagement
                     // One save is made for each matched operation, each passing the same redraw
                     // action.
                     UndoRedoList<Line>.save(new Line() { gztime = j.gztime.Value.ToString(), 净值 = j.dwjz.Value.ToString() }, false, action);
+                    drawn = true;
                 }
             }
-            else
+            if (!drawn)
             {
-                // With no operation records, the chart is drawn once straight away.
+                // With no operation record on a value date, the chart is drawn once straight away.
                 action(null);
             }
         }

@@ -60,7 +60,8 @@ namespace FundsManagement
             model.ISSALE = MidStrEx(htm, "ISSALE\":\"", "\"");
             model.LXJL = MidStrEx(htm, "LXJL\":\"", "\"");
             model.MINRG = MidStrEx(htm, "MINRG\":\"", "\"");
-            model.NAME = MidStrEx(htm, "NAME\":\"", "\"");
+            // The key's opening quote keeps SHORTNAME's value out of NAME.
+            model.NAME = MidStrEx(htm, "\"NAME\":\"", "\"");
             model.NEWPRICE = MidStrEx(htm, "NEWPRICE\":\"", "\"");
             model.PDATE = MidStrEx(htm, "PDATE\":\"", "\"");
             model.PTDT = MidStrEx(htm, "PTDT\":\"", "\"");

@@ -36,8 +36,8 @@ namespace FundsManagement
 
             Stream reponseStream = rsp.GetResponseStream();
 
-            // Encoding.Default is the system ANSI code page, not UTF-8 as in the other requests.
-            StreamReader sr = new StreamReader(reponseStream, Encoding.Default);
+            // The service answers in UTF-8, as in the other requests.
+            StreamReader sr = new StreamReader(reponseStream, Encoding.UTF8);
 
             while (sr.Peek() != -1)
             {
@@ -112,6 +112,8 @@ namespace FundsManagement
             System.Net.HttpWebResponse rsp = (System.Net.HttpWebResponse)req.GetResponse();
             System.IO.StreamReader sr = new System.IO.StreamReader(rsp.GetResponseStream(), System.Text.Encoding.UTF8);
             string val = sr.ReadToEnd();
+            // Closing the reader frees the connection for the next request to this host.
+            sr.Close();
 
             return val;
         }

@@ -16,6 +16,7 @@ namespace RichTextDll
             {
                 rtbInfo.SelectionBackColor = fontDialog.Color;
             }
+            fontDialog.Dispose();
 
             rtbInfo.Focus();
         }

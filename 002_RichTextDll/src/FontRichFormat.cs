@@ -15,8 +15,9 @@ namespace RichTextDll
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 FontFamily newFamily = fd.Font.FontFamily;
-                // Throws on a mixed-font selection, where SelectionFont is null.
-                rtbInfo.SelectionFont = new Font(newFamily, rtbInfo.SelectionFont.Size, rtbInfo.SelectionFont.Style);
+                // A mixed-font selection has no SelectionFont; the box's font then stands in.
+                Font myFont = rtbInfo.SelectionFont ?? rtbInfo.Font;
+                rtbInfo.SelectionFont = new Font(newFamily, myFont.Size, myFont.Style);
             }
             rtbInfo.Focus();
         }

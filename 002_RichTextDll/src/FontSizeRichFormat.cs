@@ -13,9 +13,10 @@ namespace RichTextDll
             float fontSize = 0;
             if (float.TryParse(tag, out fontSize))
             {
-                // The family comes from the box's own Font, not the selection, so a chosen family
-                // is replaced.
-                rtbInfo.SelectionFont = new Font(rtbInfo.Font.FontFamily, fontSize, rtbInfo.SelectionFont.Style);
+                // Family and style stay the selection's; a mixed-font selection has no
+                // SelectionFont, and the box's font then stands in.
+                Font myFont = rtbInfo.SelectionFont ?? rtbInfo.Font;
+                rtbInfo.SelectionFont = new Font(myFont.FontFamily, fontSize, myFont.Style);
 
             }
             rtbInfo.Focus();

@@ -12,8 +12,8 @@ namespace RichTextDll
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
             
-            // A mixed-font selection gives a null SelectionFont and the Italic check throws.
-            Font myFont = (Font)rtbInfo.SelectionFont;
+            // A mixed-font selection gives a null SelectionFont; the box's font then stands in.
+            Font myFont = (Font)rtbInfo.SelectionFont ?? rtbInfo.Font;
             Font newFont;
             //如果已经是斜体，变为正常
             if (myFont.Italic)

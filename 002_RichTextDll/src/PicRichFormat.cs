@@ -20,7 +20,9 @@ namespace RichTextDll
                 string imgFilePath = ofd.FileName;
                 try
                 {
-                    Image img = System.Drawing.Image.FromFile(imgFilePath);
+                    Image img;
+                    // The clipboard gets a copy, so the file is released at once.
+                    using (Image file = System.Drawing.Image.FromFile(imgFilePath)) img = new Bitmap(file);
                     // Overwrites whatever the user had on the clipboard.
                     System.Windows.Forms.Clipboard.SetDataObject(img);
                     DataFormats.Format myFormat = DataFormats.GetFormat(DataFormats.Bitmap);

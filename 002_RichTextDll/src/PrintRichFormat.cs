@@ -16,6 +16,7 @@ namespace RichTextDll
             //实例化一个事件
             printApp.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pd_PrintPage);
             printApp.Print();
+            printApp.Dispose();
            
         }
 

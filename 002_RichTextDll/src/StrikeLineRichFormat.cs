@@ -11,7 +11,8 @@ namespace RichTextDll
         /// </summary>
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
-            Font myFont = (Font)rtbInfo.SelectionFont;
+            // A selection that mixes fonts has no SelectionFont; the box's font stands in for it.
+            Font myFont = (Font)rtbInfo.SelectionFont ?? rtbInfo.Font;
             Font newFont;
             if (myFont.Strikeout)
             {

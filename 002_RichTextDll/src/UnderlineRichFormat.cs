@@ -10,8 +10,8 @@ namespace RichTextDll
         /// </summary>
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
-            // Null when the selection spans several fonts, which makes the Underline check throw.
-            Font myFont = (Font)rtbInfo.SelectionFont;
+            // Null when the selection spans several fonts; the box's font then stands in.
+            Font myFont = (Font)rtbInfo.SelectionFont ?? rtbInfo.Font;
             Font newFont;
             if (myFont.Underline)
             {

@@ -58,6 +58,32 @@ namespace FundsManagement.Tests
         }
 
         [Fact]
+        public void CancelAtTheSaveQuestionSavesNothingAndKeepsTheEditorOpen()
+        {
+            StartTests.ClearDiaries();
+            using (var frm = NewEditor("Not yet"))
+            {
+                Ui.Answering(() => Ui.Click(frm, "btnSaveDiary"), Ui.Press("Cancel"));
+                Assert.Empty(BLL.Diary.GetAll());
+                Assert.True(frm.Visible);
+            }
+            Assert.True(BLL.Diary.Create(new Model.Diary() { DiaryTitle = "Kept", DiaryContent = "{\\rtf1 kept\\par}", DiaryCreateTime = DateTime.Today }));
+            using (var edit = new FrmDiaryModify(BLL.Diary.GetAll().Single()))
+            {
+                edit.Show();
+                Box(edit).Text = "changed";
+                Ui.Answering(() => Ui.Click(edit, "btnSaveDiary"), Ui.Press("Cancel"));
+                Assert.True(edit.Visible);
+                Assert.Contains("kept", BLL.Diary.GetAll().Single().DiaryContent);
+
+                StartTests.ClearDiaries();
+                Ui.Answering(() => Ui.Click(edit, "btnSaveDiary"), Ui.Press("OK"), Ui.Press("OK"));
+                Assert.True(edit.Visible);
+                Assert.Equal("changed", Box(edit).Text);
+            }
+        }
+
+        [Fact]
         public void CancelAsksBeforeClosing()
         {
             using (var frm = NewEditor("draft"))
@@ -143,6 +169,10 @@ namespace FundsManagement.Tests
                 Assert.Equal(20f, Box(frm).SelectionFont.Size);
                 Box(frm).Select(0, 5);
                 Assert.Equal(18f, Box(frm).SelectionFont.Size);
+                Box(frm).SelectionFont = new Font(FontFamily.GenericSerif, 18);
+                sizes.SelectedItem = "36";
+                Assert.Equal(FontFamily.GenericSerif.Name, Box(frm).SelectionFont.FontFamily.Name);
+                Assert.Equal(36f, Box(frm).SelectionFont.Size);
             }
         }
 

@@ -216,11 +216,13 @@ namespace FundsManagement.Tests
             using (var trend = new Frm_均线(history, records, "110022"))
             {
                 Assert.Equal(new[] { 20, 20 }, Chart(trend).Series.Select(s => s.Points.Count));
-                Assert.Equal("最高点:3.4705", Chart(trend).Series[0].Points[0].Label);
+                Assert.Equal(new[] { "最高点:3.5120" }, Chart(trend).Series[0].Points.Where(p => p.Label != null).Select(p => p.Label));
+                Assert.Equal(3.5120, Chart(trend).Series[0].Points.Single(p => p.Label != null).YValues[0]);
             }
             using (var trend = new Frm_均线(history, new List<OperationRecord>(), "110022"))
             {
-                Assert.Equal("Series1", Chart(trend).Series.Single().Name);
+                trend.Show();
+                Assert.Equal(new[] { 20, 20 }, Chart(trend).Series.Select(s => s.Points.Count));
             }
         }
     }
