@@ -128,6 +128,36 @@ namespace FundsManagement.Tests
         }
 
         [Fact]
+        public void ToolbarStylesASelectionOfMixedFonts()
+        {
+            using (var frm = NewEditor("Hello big world"))
+            {
+                Action mixed = () =>
+                {
+                    Box(frm).Text = "Hello big world";
+                    Box(frm).Select(6, 3);
+                    Box(frm).SelectionFont = new Font(FontFamily.GenericSerif, 20);
+                    Box(frm).Select(0, 9);
+                    Assert.Null(Box(frm).SelectionFont);
+                };
+                var buttons = new[] { "btnBold", "btnItalic", "btnUnderLine", "btnStrikeLine" };
+                var styles = new[] { FontStyle.Bold, FontStyle.Italic, FontStyle.Underline, FontStyle.Strikeout };
+                for (int i = 0; i < buttons.Length; i++)
+                {
+                    mixed();
+                    Ui.Click(frm, buttons[i]);
+                    Assert.Equal(styles[i], Box(frm).SelectionFont.Style);
+                }
+                mixed();
+                Ui.Answering(() => Ui.Click(frm, "btnFont"), Ui.Press("OK"));
+                Assert.NotNull(Box(frm).SelectionFont);
+                mixed();
+                Ui.Field<ComboBox>(frm, "combFontSize").SelectedItem = "14";
+                Assert.Equal(14f, Box(frm).SelectionFont.Size);
+            }
+        }
+
+        [Fact]
         public void ToolbarColoursAlignsAndDeletes()
         {
             using (var frm = NewEditor("Hello world"))
