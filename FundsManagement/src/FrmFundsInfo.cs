@@ -39,7 +39,7 @@ namespace FundsManagement
         /// instead of on every intermediate size. ResizeEnd is not raised when the window is
         /// maximized or restored.
         /// </summary>
-        private void Form1_Resize(object sender, EventArgs e)
+        private void FrmFundsInfo_ResizeEnd(object sender, EventArgs e)
         {
             if (x == 0 || y == 0 || (x == Width && Height == y))
                 return;
@@ -910,7 +910,7 @@ namespace FundsManagement
             this.MinimumSize = new System.Drawing.Size(1040, 484);
             this.Text = "基金信息";
             this.Load += new System.EventHandler(this.FrmFundsInfo_Load);
-            this.ResizeEnd += new System.EventHandler(this.Form1_Resize);
+            this.ResizeEnd += new System.EventHandler(this.FrmFundsInfo_ResizeEnd);
             this.groupBox2.ResumeLayout(false);
             this.groupBox5.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvCCGP)).EndInit();

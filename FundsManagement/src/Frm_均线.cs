@@ -80,7 +80,7 @@ namespace FundsManagement
         /// Sizes are always scaled from the sizes saved at Load, not from the last resize, so
         /// repeated resizes don't compound rounding error.
         /// </summary>
-        private void Form1_Resize(object sender, EventArgs e)
+        private void Frm_均线_Resize(object sender, EventArgs e)
         {
             //窗体没有变化则退出
             if (x == 0 || y == 0 || (x == Width && Height == y))
@@ -531,7 +531,7 @@ namespace FundsManagement
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "净值走势";
             this.Load += new System.EventHandler(this.Frm_均线_Load);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.Resize += new System.EventHandler(this.Frm_均线_Resize);
             this.groupBox2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chart1)).EndInit();

@@ -212,13 +212,13 @@ namespace FundsManagement
         /// <summary>
         /// 获取从开头到指定结尾的字符串
         /// </summary>
-        /// <param name="strEnd">结束字符串</param>
+        /// <param name="strStart">开始字符串</param>
         /// <returns></returns>
-        private static string GetCenterString(string content, string strEnd, string loopend, bool IsLoop)
+        private static string GetCenterString(string content, string strStart, string loopend, bool IsLoop)
         {
             string value = string.Empty;
             //组合正则表达式 
-            string pattern = strEnd + @"([\s\S]*?)" + loopend;
+            string pattern = strStart + @"([\s\S]*?)" + loopend;
 
             //创建Regex实例 
 

@@ -11,12 +11,12 @@ namespace RichTextDll
         /// </summary>
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
-            ColorDialog fontDialog = new ColorDialog();
-            if (fontDialog.ShowDialog() == DialogResult.OK)
+            ColorDialog colorDialog = new ColorDialog();
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
-                rtbInfo.SelectionBackColor = fontDialog.Color;
+                rtbInfo.SelectionBackColor = colorDialog.Color;
             }
-            fontDialog.Dispose();
+            colorDialog.Dispose();
 
             rtbInfo.Focus();
         }

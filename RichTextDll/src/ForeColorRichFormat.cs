@@ -11,10 +11,10 @@ namespace RichTextDll
         /// </summary>
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
-            ColorDialog fontDialog = new ColorDialog();
-            if (fontDialog.ShowDialog() == DialogResult.OK)
+            ColorDialog colorDialog = new ColorDialog();
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
-                rtbInfo.SelectionColor = fontDialog.Color;
+                rtbInfo.SelectionColor = colorDialog.Color;
             }
             rtbInfo.Focus();
         }

@@ -110,7 +110,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Chart : Control, ISupportInitialize
     {
-        private const int Margin = 30;
+        private const int PlotMargin = 30;
 
         public Chart()
         {
@@ -180,8 +180,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private void Draw(Graphics g)
         {
             g.Clear(BackColor);
-            g.DrawRectangle(Pens.Silver, Margin, Margin, Width - 2 * Margin, Height - 2 * Margin);
-            int legendX = Margin;
+            g.DrawRectangle(Pens.Silver, PlotMargin, PlotMargin, Width - 2 * PlotMargin, Height - 2 * PlotMargin);
+            int legendX = PlotMargin;
             double[] range = ValueRange();
             foreach (Series s in Series)
             {
@@ -221,9 +221,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private PointF Position(Series s, int index, double[] range)
         {
             double min = range[0], max = range[1];
-            float w = Width - 2 * Margin, h = Height - 2 * Margin;
-            float px = Margin + (s.Points.Count > 1 ? w * index / (s.Points.Count - 1) : w / 2);
-            float py = Margin + (max > min ? (float)(h * (max - s.Points[index].YValues.FirstOrDefault()) / (max - min)) : h / 2);
+            float w = Width - 2 * PlotMargin, h = Height - 2 * PlotMargin;
+            float px = PlotMargin + (s.Points.Count > 1 ? w * index / (s.Points.Count - 1) : w / 2);
+            float py = PlotMargin + (max > min ? (float)(h * (max - s.Points[index].YValues.FirstOrDefault()) / (max - min)) : h / 2);
             return new PointF(px, py);
         }
     }

@@ -106,7 +106,7 @@ namespace FundsManagement.Tests
                 var box = Ui.Field<GroupBox>(frm, "groupBox4");
                 int width = box.Width, formWidth = frm.Width;
                 frm.Width = formWidth * 5 / 4;
-                typeof(FrmFundsInfo).GetMethod("Form1_Resize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                typeof(FrmFundsInfo).GetMethod("FrmFundsInfo_ResizeEnd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
                 Assert.InRange(box.Width, width * frm.Width / formWidth - 2, width * frm.Width / formWidth + 2);
                 Assert.NotEqual(width, box.Width);
             }
