@@ -124,7 +124,7 @@ namespace FundsManagement
                     DiaryId = Convert.ToInt32(txtDiaryId.Text.Trim()),
                     DiaryTitle = txtDiaryTitle.Text,
                     DiaryContent = rtbInfo.GetRichText(),
-                    DiaryCreateTime = (DateTime)dpkDiaryIn.Value
+                    DiaryCreateTime = dpkDiaryIn.Value
                 };
 
                 if (MessageBox.Show("你确定要保存编辑日记吗？ ", "提示！", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
@@ -281,7 +281,7 @@ namespace FundsManagement
             //调用RichTextBox中获得中英文总长度的方法GetRichTextBoxContext();
             string str = this.rtbInfo.GetRichTextBoxContext();
             //字数为总长度除以2
-            int Zishu = (int)str.Length / 2;
+            int Zishu = str.Length / 2;
             //显示到标签上
             lblZiShu.Text = Zishu.ToString();
 

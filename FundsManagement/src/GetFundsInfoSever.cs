@@ -24,7 +24,6 @@ namespace FundsManagement
         /// <returns></returns>
         public static string GetDWJZSJByfundscode(string fundscode)
         {
-            Model.PositionFunds model = new Model.PositionFunds();
             string URLString = @"https://fundmobapi.eastmoney.com/FundMNewApi/FundMNFInfo?MobileKey=00000000-0000-0000-0000-000000000000&pageIndex=1&pageSize=10&plat=Android&appType=ttjj&product=EFund&Version=T26&Fcodes=" + fundscode;
 
             string htm = GetUrlHtml(URLString);
@@ -161,7 +160,7 @@ namespace FundsManagement
                 // with start `DWJZ":"` and end `"`, the result is "2.9175".
                 result = tmpstr.Remove(endindex);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any exception yields an empty string, the same result as a missing marker.
                 return string.Empty;
@@ -219,7 +218,7 @@ namespace FundsManagement
                 model = Basic.JsonToList<Model.SZSZ>(txt);
                 return model;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // On any error the list is returned as it was when the error happened. If parsing

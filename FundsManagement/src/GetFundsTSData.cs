@@ -30,7 +30,7 @@ namespace FundsManagement
                 // braces. It is empty if either brace is missing or the request failed.
                 return MidStrEx(htm, "{", "}");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // On an exception this returns whatever was fetched before it, which may be an

@@ -21,13 +21,11 @@ namespace FundsManagement
         /// <returns></returns>
         public static IList<Model.LSJZ> GetilistLSJZ(object fundcode)
         {
-            IList<Model.LSJZ> model = new List<Model.LSJZ>();
             string txt = string.Empty;
             int indexs = 1;
             Log.Info("开始爬取净值数据，编号：" + fundcode);
-            HttpWebRequest req = null;
             // Only page 1 with 20 rows is requested, so at most the latest 20 entries are covered.
-            req = (HttpWebRequest)HttpWebRequest.Create(Basic.ServiceUrl(@"https://api.fund.eastmoney.com/f10/lsjz?fundCode=" + fundcode + "&pageIndex=" + indexs + "&pageSize=20"));
+            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(Basic.ServiceUrl(@"https://api.fund.eastmoney.com/f10/lsjz?fundCode=" + fundcode + "&pageIndex=" + indexs + "&pageSize=20"));
             req.Method = "GET";
             req.AllowAutoRedirect = false;
             req.Referer = "http://fundf10.eastmoney.com/jjjz_" + fundcode + ".html";
@@ -43,7 +41,7 @@ namespace FundsManagement
             {
                 // ReadLine strips line breaks, so all lines are joined into one string with
                 // nothing between them.
-                txt += sr.ReadLine().ToString();
+                txt += sr.ReadLine();
             }
             // Closing the reader frees the connection for the next request to this host.
             sr.Close();
@@ -53,9 +51,7 @@ namespace FundsManagement
             // reach the caller.
             txt = txt.Substring(3, txt.Length - 3);
 
-            model = QQAjaxJsonToList<Model.LSJZ>(txt.Trim());
-
-            return model;
+            return QQAjaxJsonToList<Model.LSJZ>(txt.Trim());
         }
 
         /// <summary>
@@ -216,7 +212,6 @@ namespace FundsManagement
         /// <returns></returns>
         private static string GetCenterString(string content, string strStart, string loopend, bool IsLoop)
         {
-            string value = string.Empty;
             //组合正则表达式 
             string pattern = strStart + @"([\s\S]*?)" + loopend;
 
@@ -232,11 +227,10 @@ namespace FundsManagement
             {
                 //截取的字符串 
 
-                string value1 = m.Groups[1].ToString();
-                return value1;
+                return m.Groups[1].ToString();
             }
 
-            return value;
+            return string.Empty;
         }
 
         /// <summary>

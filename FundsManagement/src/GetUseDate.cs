@@ -11,8 +11,7 @@ namespace FundsManagement
         public static string GetDate()
         {
             // This always returns an empty string.
-            string val = string.Empty;
-            return val;
+            return string.Empty;
         }
     }
 }

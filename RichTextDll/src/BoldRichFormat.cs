@@ -12,7 +12,7 @@ namespace RichTextDll
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
             // SelectionFont is null when the selection mixes fonts; the box's font then stands in.
-            Font myFont = (Font)rtbInfo.SelectionFont ?? rtbInfo.Font;
+            Font myFont = rtbInfo.SelectionFont ?? rtbInfo.Font;
             Font newFont;
             //如果已经是粗体，变为正常
             if (myFont.Bold)

@@ -13,7 +13,7 @@ namespace RichTextDll
         {
             
             // A mixed-font selection gives a null SelectionFont; the box's font then stands in.
-            Font myFont = (Font)rtbInfo.SelectionFont ?? rtbInfo.Font;
+            Font myFont = rtbInfo.SelectionFont ?? rtbInfo.Font;
             Font newFont;
             //如果已经是斜体，变为正常
             if (myFont.Italic)

@@ -12,7 +12,7 @@ namespace RichTextDll
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
             // A selection that mixes fonts has no SelectionFont; the box's font stands in for it.
-            Font myFont = (Font)rtbInfo.SelectionFont ?? rtbInfo.Font;
+            Font myFont = rtbInfo.SelectionFont ?? rtbInfo.Font;
             Font newFont;
             if (myFont.Strikeout)
             {

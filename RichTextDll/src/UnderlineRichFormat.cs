@@ -11,7 +11,7 @@ namespace RichTextDll
         public override void SetFormat(System.Windows.Forms.RichTextBox rtbInfo)
         {
             // Null when the selection spans several fonts; the box's font then stands in.
-            Font myFont = (Font)rtbInfo.SelectionFont ?? rtbInfo.Font;
+            Font myFont = rtbInfo.SelectionFont ?? rtbInfo.Font;
             Font newFont;
             if (myFont.Underline)
             {
